@@ -11,8 +11,8 @@ namespace DXApplication3
     public static class XProc
     {
         /// <summary>
-        /// Returns null when an exception reaches this method, but an empty list when the procedure
-        /// returns no table, so callers must tell those two cases apart.
+        /// Returns null when the call fails, as SetProc reads it from sVal, but an empty list when
+        /// the procedure returns no table, so callers must tell those two cases apart.
         /// </summary>
         public static List<T> GetProc<T>(eSP esp, T item )
         {
@@ -24,6 +24,11 @@ namespace DXApplication3
                 // Every non-null property of item becomes an @-parameter, so item must carry only
                 // properties the procedure accepts.
                 var dt = DBMsSql.mProcDT(esp, item, Common, ref sVal, ref sTotalQuery);
+                if (sVal != "")
+                {
+                    Console.WriteLine(sVal);
+                    return null;
+                }
                 var list = DBMsSql.mDT2List<T>(dt);
 
                 return list;
