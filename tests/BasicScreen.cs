@@ -20,9 +20,9 @@ namespace DXApplication3.Tests
             server.Dispose();
         }
 
-        private void Add(string mainRow, string name)
+        private void Add(int mainRow, string name)
         {
-            screen.ClickRow("MainControl", int.Parse(mainRow));
+            screen.ClickRow("MainControl", mainRow);
             screen.Find("Tbx2").Text = name;
             screen.Click("BtnAdd");
         }
@@ -37,8 +37,8 @@ namespace DXApplication3.Tests
         [Fact]
         public void PickingAMainCategoryListsItsSubcategoriesAndFillsTheNames()
         {
-            Add("1", "관리자");
-            Add("0", "영업팀");
+            Add(1, "관리자");
+            Add(0, "영업팀");
 
             screen.ClickRow("MainControl", 1);
 
@@ -50,8 +50,8 @@ namespace DXApplication3.Tests
         [Fact]
         public void AddListsTheNewSubcategory()
         {
-            Add("0", "영업팀");
-            Add("0", "개발팀");
+            Add(0, "영업팀");
+            Add(0, "개발팀");
 
             Assert.Equal(new[] { "영업팀", "개발팀" }, screen.Shown("SubControl"));
             Assert.Equal(new[] { "저장되었습니다.", "저장되었습니다." }, screen.Messages);
@@ -60,8 +60,8 @@ namespace DXApplication3.Tests
         [Fact]
         public void SaveRenamesThePickedSubcategory()
         {
-            Add("0", "영업팀");
-            Add("0", "개발팀");
+            Add(0, "영업팀");
+            Add(0, "개발팀");
             screen.ClickRow("SubControl", 1);
 
             screen.Find("Tbx2").Text = "연구팀";
@@ -74,8 +74,8 @@ namespace DXApplication3.Tests
         [Fact]
         public void DeleteRemovesThePickedSubcategory()
         {
-            Add("0", "영업팀");
-            Add("0", "개발팀");
+            Add(0, "영업팀");
+            Add(0, "개발팀");
             screen.ClickRow("SubControl", 1);
 
             screen.Click("BtnDelete");

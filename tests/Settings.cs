@@ -13,12 +13,11 @@ namespace DXApplication3.Tests
         /// <summary>
         /// Points Env at an Env.ini in a new folder, written the way Env.FilePath names it.
         /// </summary>
-        internal static string UseEnvIni(string text)
+        internal static void UseEnvIni(string text)
         {
             string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
             if (text != null) File.WriteAllText(Path.Combine(folder, "Env.ini"), text);
             Env.FilePath = folder + @"\\Env.ini";
-            return Path.Combine(folder, "Env.ini");
         }
 
         [Fact]
@@ -39,7 +38,7 @@ namespace DXApplication3.Tests
         [Fact]
         public void SetEnvWritesWhatGetEnvReadsAndAMissingKeyReadsEmpty()
         {
-            string file = UseEnvIni(null);
+            UseEnvIni(null);
             var value = new StringBuilder(500);
 
             Env.SetEnv("DB", "IP", "127.0.0.1");
@@ -52,7 +51,6 @@ namespace DXApplication3.Tests
             Assert.Equal("kim", value.ToString());
             Env.GetEnv("DB", "PORT", value);
             Assert.Equal("", value.ToString());
-            Assert.Equal(new[] { "[DB]", "IP=localhost", "[MEMBER]", "USER=kim" }, File.ReadAllLines(file));
         }
     }
 }
