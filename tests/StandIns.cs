@@ -34,7 +34,7 @@ namespace DXApplication3.Tests
                 WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory,
             };
             process = new Process { StartInfo = start };
-            process.OutputDataReceived += (sender, e) => { lock (lines) lines.Add(e.Data); };
+            process.OutputDataReceived += (sender, e) => { if (e.Data != null) lock (lines) lines.Add(e.Data); };
             process.Start();
             process.BeginOutputReadLine();
             WaitFor("listening");
@@ -42,7 +42,7 @@ namespace DXApplication3.Tests
 
         public string[] Calls
         {
-            get { lock (lines) return lines.Where(l => l != null && l.StartsWith("RPC ")).ToArray(); }
+            get { lock (lines) return lines.Where(l => l.StartsWith("RPC ")).ToArray(); }
         }
 
         /// <summary>
@@ -52,7 +52,7 @@ namespace DXApplication3.Tests
         {
             for (int i = 0; i < 200; i++, Thread.Sleep(50))
                 lock (lines)
-                    if (lines.Any(l => l != null && l.StartsWith(start))) return;
+                    if (lines.Any(l => l.StartsWith(start))) return;
             throw new TimeoutException("The SQL Server stand-in wrote no line starting with " + start);
         }
 

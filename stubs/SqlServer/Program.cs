@@ -244,19 +244,16 @@ namespace SqlServer
             if (type != 0xE7 && type != 0xEF && type != 0xA7 && type != 0xAF)
                 throw new SqlError(8016, string.Format("The incoming RPC request has a parameter of type 0x{0:X2}, which this server does not read.", type));
             typeInfo = new[] { type }.Concat(r.ReadBytes(7)).ToArray();
-            byte[] text;
             if (typeInfo[1] == 0xFF && typeInfo[2] == 0xFF)
             {
                 // PLP: a total length, then chunks up to one of length 0.
-                text = r.ReadUInt64() == ulong.MaxValue ? null : new byte[0];
-                for (int length; text != null && (length = r.ReadInt32()) != 0;) text = text.Concat(r.ReadBytes(length)).ToArray();
+                if (r.ReadUInt64() == ulong.MaxValue) return null;
+                var text = new MemoryStream();
+                for (int length; (length = r.ReadInt32()) != 0;) text.Write(r.ReadBytes(length), 0, length);
+                return TextEncoding(type).GetString(text.ToArray());
             }
-            else
-            {
-                int length = r.ReadUInt16();
-                text = length == 0xFFFF ? null : r.ReadBytes(length);
-            }
-            return text == null ? null : (type == 0xE7 || type == 0xEF ? Encoding.Unicode : Ansi).GetString(text);
+            int size = r.ReadUInt16();
+            return size == 0xFFFF ? null : TextEncoding(type).GetString(r.ReadBytes(size));
         }
 
         /// <summary>
@@ -280,11 +277,19 @@ namespace SqlServer
             }
             else
             {
-                byte[] text = (typeInfo[0] == 0xE7 || typeInfo[0] == 0xEF ? Encoding.Unicode : Ansi).GetBytes(value.ToString());
+                byte[] text = TextEncoding(typeInfo[0]).GetBytes(value.ToString());
                 int length = Math.Min(text.Length, typeInfo[1] | typeInfo[2] << 8);
                 w.Write((ushort)length);
                 w.Write(text, 0, length);
             }
+        }
+
+        /// <summary>
+        /// UTF-16 for NVARCHAR and NCHAR, the collation's code page for VARCHAR and CHAR.
+        /// </summary>
+        private static Encoding TextEncoding(byte type)
+        {
+            return type == 0xE7 || type == 0xEF ? Encoding.Unicode : Ansi;
         }
 
         private static void Error(BinaryWriter w, int number, string message)
