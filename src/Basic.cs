@@ -149,6 +149,7 @@ namespace DXApplication3
             }
             catch (Exception ex)
             {
+                sub = false;
                 MessageBox.Show(ex.Message);
             }
         }

@@ -95,8 +95,8 @@ namespace DXApplication3.LIB
                     // empty string, which callers take as success.
                     strError = adt.SelectCommand.Parameters["@sVal"].Value.ToString();
                     var total_cnt = adt.SelectCommand.Parameters["@TotalQuery"].Value;
-                    // Convert.ToInt32 turns DBNull into 0, so an unset @TotalQuery reads as 0.
-                    TotalQuery = Convert.ToInt32(total_cnt);
+                    // An unset @TotalQuery comes back as DBNull and reads as null.
+                    TotalQuery = total_cnt == DBNull.Value ? (int?)null : Convert.ToInt32(total_cnt);
                     cnn.Close();
 
                     return ds;
