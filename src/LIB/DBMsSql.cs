@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Reflection;
-using DXApplication3.LIB;
 
 namespace DXApplication3.LIB
 {
@@ -64,7 +63,7 @@ namespace DXApplication3.LIB
         /// 엔티티클래스의 속성(Property)에 값을 대입하여 프로시저를 실행하고
         /// 그 결과를 데이터셋으로 반환 하는 함수.
         /// </summary>
-        /// <param name="sp"></param>
+        /// <param name="procedure"></param>
         /// <param name="ModelField"></param>
         /// <param name="strError"></param>
         /// <param name="TotalQuery"></param>
@@ -89,7 +88,7 @@ namespace DXApplication3.LIB
                     DataSet ds = new DataSet();
                     // Fill opens and closes nothing here because the connection is already open;
                     // output parameters can be read only after the results are consumed.
-                    int TotCnt = adt.Fill(ds);
+                    adt.Fill(ds);
 
                     // If the procedure never sets @sVal, Value is DBNull and ToString gives an
                     // empty string, which callers take as success.
@@ -120,27 +119,27 @@ namespace DXApplication3.LIB
         /// Parameters are named after public property names with "@" in front; null properties are
         /// left out so the procedure falls back to its defaults.
         /// </summary>
-        public static List<SqlParameter> setProcParam(object model1, object model2 = null)
+        public static List<SqlParameter> setProcParam(object ModelField, object CommonField = null)
         {
             List<SqlParameter> paramList = new List<SqlParameter>();
             
 
-            if (model1 != null) //특별히 필수 파라미터가 없기 때문에, 널값 체크를 실시함.
+            if (ModelField != null) //특별히 필수 파라미터가 없기 때문에, 널값 체크를 실시함.
             {
-                foreach (var prop in model1.GetType().GetProperties())
+                foreach (var prop in ModelField.GetType().GetProperties())
                 {
-                    var val = prop.GetValue(model1, null);
+                    var val = prop.GetValue(ModelField, null);
                     if (val != null) paramList.Add(new SqlParameter("@" + prop.Name, val));
                 }
             }
            
 
             // If both objects have a property with the same name, the parameter is added twice.
-            if (model2 != null) //특별히 필수 파라미터가 없기 때문에, 널값 체크를 실시함.
+            if (CommonField != null) //특별히 필수 파라미터가 없기 때문에, 널값 체크를 실시함.
             {
-                foreach (var prop in model2.GetType().GetProperties())
+                foreach (var prop in CommonField.GetType().GetProperties())
                 {
-                    var val = prop.GetValue(model2, null);
+                    var val = prop.GetValue(CommonField, null);
                     if (val != null) paramList.Add(new SqlParameter("@" + prop.Name, val));
                 }
             }
@@ -175,9 +174,8 @@ namespace DXApplication3.LIB
             {
                 // T needs a public parameterless constructor; otherwise GetConstructor returns
                 // null and the call fails into the catch block.
-                ConstructorInfo magicConstructor = typeof(T).GetConstructor(Type.EmptyTypes);
-                object magicClassObject = magicConstructor.Invoke(new object[] { });
-                return (T)magicClassObject;
+                ConstructorInfo constructor = typeof(T).GetConstructor(Type.EmptyTypes);
+                return (T)constructor.Invoke(new object[] { });
             }
             catch (Exception ex)
             {
