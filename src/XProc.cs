@@ -20,18 +20,15 @@ namespace DXApplication3
             {
                 int? sTotalQuery = 0;
                 var sVal = string.Empty;
-                var Common = new Common();
                 // Every non-null property of item becomes an @-parameter, so item must carry only
                 // properties the procedure accepts.
-                var dt = DBMsSql.mProcDT(esp, item, Common, ref sVal, ref sTotalQuery);
+                var dt = DBMsSql.mProcDT(esp, item, new Common(), ref sVal, ref sTotalQuery);
                 if (sVal != "")
                 {
                     Console.WriteLine(sVal);
                     return null;
                 }
-                var list = DBMsSql.mDT2List<T>(dt);
-
-                return list;
+                return DBMsSql.mDT2List<T>(dt);
             }
             catch (Exception ex)
             {
@@ -45,8 +42,7 @@ namespace DXApplication3
             {
                 int? sTotalQuery = 0;
                 var sVal = string.Empty;
-                var Common = new Common();
-                  DBMsSql.mProcDT(esp, item, Common, ref sVal, ref sTotalQuery);
+                DBMsSql.mProcDT(esp, item, new Common(), ref sVal, ref sTotalQuery);
            
                 // A database exception also lands here, because mProcDS writes the exception
                 // message into sVal.
@@ -72,8 +68,7 @@ namespace DXApplication3
             {
                 int? sTotalQuery = 0;
                 var sVal = string.Empty;
-                var Common = new Common();
-                DBMsSql.mProcDT(esp, item, Common, ref sVal, ref sTotalQuery);
+                DBMsSql.mProcDT(esp, item, new Common(), ref sVal, ref sTotalQuery);
 
                 if (sVal != "") return 0;
                 else return 1;
