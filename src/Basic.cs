@@ -192,9 +192,7 @@ namespace DXApplication3
         /// </summary>
         private bool Spacecheck(string str)
         {
-            string temp = "";
-
-            if (str.Equals(temp))
+            if (str.Equals(""))
                 return false;
             return true;
         }

@@ -14,7 +14,7 @@ namespace DXApplication3.LIB
         /// do not survive the round trip.
         /// </summary>
         [DllImport("kernel32", CharSet = CharSet.Ansi)]
-        private static extern int GetPrivateProfileString(string section, string key, string def, System.Text.StringBuilder retVal, int size, string filePath);
+        private static extern int GetPrivateProfileString(string section, string key, string def, StringBuilder retVal, int size, string filePath);
 
         [DllImport("kernel32", CharSet = CharSet.Ansi)]
         private static extern long WritePrivateProfileString(string section, string key, string val, string filePath);

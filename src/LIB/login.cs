@@ -1,5 +1,4 @@
 using System.Text;
-using DXApplication3.LIB;
 
 namespace DXApplication3.LIB
 {
@@ -23,7 +22,7 @@ namespace DXApplication3.LIB
         {
             // One buffer is reused for every key, and the read overwrites it each time, so each
             // value is copied out before the next read.
-            System.Text.StringBuilder stb = new System.Text.StringBuilder(500);
+            StringBuilder stb = new StringBuilder(500);
 
 
             // A missing key reads as an empty string, so the connection string gets blank parts
